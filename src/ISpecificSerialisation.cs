@@ -1,0 +1,6 @@
+namespace Selvolia.Serialization
+{
+    public interface ISpecificSerialisation
+    {
+    }
+}

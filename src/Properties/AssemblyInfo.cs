@@ -1,0 +1,4 @@
+using System.Reflection;
+
+[assembly: AssemblyVersion(CST.Version)]
+[assembly: AssemblyFileVersion(CST.Version)]

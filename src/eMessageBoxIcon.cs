@@ -1,0 +1,8 @@
+namespace Selvolia.Serialization
+{
+    public enum eMessageBoxIcon
+    {
+        Information,
+        Error
+    }
+}

@@ -1,0 +1,6 @@
+namespace Selvolia.Serialization
+{
+    public enum eValuePromptType
+    {
+    }
+}
