@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 using Newtonsoft.Json;
@@ -22,7 +23,7 @@ namespace Selvolia.Data.Entity
             {
                 // The parsed value is re-wrapped with its ticks so the kind is Utc, e.g.
                 // "2020-01-02 03:04:05 Etc/GMT" gives 03:04:05 UTC.
-                return new DateTime(DateTime.ParseExact(m.Groups["Date"].Value, "yyyy-MM-dd HH:mm:ss", null).Ticks, DateTimeKind.Utc);
+                return new DateTime(DateTime.ParseExact(m.Groups["Date"].Value, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture).Ticks, DateTimeKind.Utc);
             }
 
             // Unmatched input, including a different zone suffix, raises instead of returning a

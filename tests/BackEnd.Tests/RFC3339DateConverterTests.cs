@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 using Newtonsoft.Json;
 
@@ -18,6 +19,17 @@ namespace BackEnd.Tests
             DateTime date = JsonConvert.DeserializeObject<DateTime>("\"2020-01-02 03:04:05 Etc/GMT\"", Settings);
             Assert.Equal(new DateTime(2020, 1, 2, 3, 4, 5), date);
             Assert.Equal(DateTimeKind.Utc, date.Kind);
+
+            CultureInfo current = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+                Assert.Equal(new DateTime(2020, 1, 2, 3, 4, 5), JsonConvert.DeserializeObject<DateTime>("\"2020-01-02 03:04:05 Etc/GMT\"", Settings));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = current;
+            }
         }
 
         [Fact]
