@@ -66,9 +66,8 @@ namespace Selvolia.Data.Entity
 
         public static bool IsNew(this IStructuredEntity _rhs)
         {
-            // Same rule as the IIsNewItem extension, reached through casts to resolve the Id and
-            // TimeStampDatas members.
-            return ((IModel)_rhs).Id == Guid.Empty || ((IIsNewItem)_rhs).TimeStampDatas == null;
+            // Same rule as the IIsNewItem extension.
+            return _rhs.Id == Guid.Empty || _rhs.TimeStampDatas == null;
         }
 
         #endregion
